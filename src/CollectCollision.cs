@@ -16,7 +16,7 @@ public class CollectCollision : MonoBehaviour
         if (collisioninfo.collider.tag == "Collectable") {
             collected++;
             Debug.Log("we collected");
-            Debug.Log($"{collected}");
+            Debug.Log(collected);
         }
     }
 

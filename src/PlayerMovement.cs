@@ -20,7 +20,7 @@ public class PlayerMovement : MonoBehaviour
         // Keeps forward speed at or above velocitymin; braking with s stops once that floor is
         // reached.
         if (rb.velocity.z<velocitymin)
-            rb.velocity = new Vector3(rb.velocity.x, rb.velocity.y, (float)velocitymin);
+            rb.velocity = new Vector3(rb.velocity.x, rb.velocity.y, velocitymin);
         if (Input.GetKey("w"))
         {
             // Forward force is divided by 50 and braking uses twice that, so braking is twice as
