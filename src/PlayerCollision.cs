@@ -46,18 +46,17 @@ public class PlayerCollision : MonoBehaviour
         }
     }
     /// <summary>
-    /// Text selects the action: "img" shows the second image, "scene" loads the menu; other values
-    /// only wait.
+    /// The action: "img" shows the second image, "scene" loads the menu; other values only wait.
     /// </summary>
-    IEnumerator StartWait(float number, string text) {
+    IEnumerator StartWait(float seconds, string action) {
        
-        yield return new WaitForSeconds(number);
-        if (text.Equals("img")) {
+        yield return new WaitForSeconds(seconds);
+        if (action.Equals("img")) {
             Color tempColor = image2.color;
             tempColor.a = 0.7f;
             image2.color = tempColor;
         }
-        if (text.Equals("scene")) {
+        if (action.Equals("scene")) {
         SceneManager.LoadScene("Menu");
         }
     }
